@@ -49,6 +49,7 @@ namespace WaveformReco
             rdoTMConservative.Checked = true;
             gateUpDown.Value = 64;
             chkNormalize.Checked = localNormalize;
+            SetBackgroundDistance(rdoTMConservative, EventArgs.Empty);
 
             userDirectory = Path.Combine(Environment.ExpandEnvironmentVariables("%userprofile%"), "Documents") + "\\Signal Studio";
             if (!Directory.Exists(userDirectory + "\\Datasets")) Directory.CreateDirectory(userDirectory + "\\Datasets");
