@@ -55,7 +55,7 @@ namespace NMAPI
                     if (dist < n.Aif) known = true;
                     continue;
                 }
-                //Y
+                if (dist < n.Aif) SetField(n, dist);
                 nearest = Math.Min(nearest, dist);
             }
             if (known || cat == 0 || neurons.Count == MaxNeurons) return;
