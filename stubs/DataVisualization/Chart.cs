@@ -91,6 +91,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
             double xMin, xMax, yMin, yMax;
             RangeX(out xMin, out xMax);
             Range(ChartAreas[0].AxisY, false, out yMin, out yMax);
+            PointF At(DataPoint p)
+            {
+                return new PointF((float)((p.XValue - xMin) * plot.Width / (xMax - xMin)), (float)(plot.Bottom - (p.YValues[0] - yMin) * (plot.Height - 1) / (yMax - yMin)));
+            }
             using (Brush back = new SolidBrush(ChartAreas[0].BackColor))
                 g.FillRectangle(back, plot);
             foreach (Series s in Series)
@@ -99,9 +103,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     DataPoint a = s.Points[i - 1], b = s.Points[i];
                     if (b.XValue < xMin || a.XValue > xMax) continue;
                     using (Pen pen = new Pen(b.Color.IsEmpty ? s.Color : b.Color))
-                        g.DrawLine(pen,
-                            (float)((a.XValue - xMin) * plot.Width / (xMax - xMin)), (float)(plot.Bottom - (a.YValues[0] - yMin) * (plot.Height - 1) / (yMax - yMin)),
-                            (float)((b.XValue - xMin) * plot.Width / (xMax - xMin)), (float)(plot.Bottom - (b.YValues[0] - yMin) * (plot.Height - 1) / (yMax - yMin)));
+                        g.DrawLine(pen, At(a), At(b));
                 }
             // Titles are written at the top, over the dark chart area
             using (StringFormat format = new StringFormat { Alignment = StringAlignment.Center })
@@ -110,12 +112,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
             if (AxisX.ScaleView.IsZoomed)
             {
                 Rectangle bar = new Rectangle(0, plot.Bottom, Width, Height - plot.Bottom);
+                Rectangle thumb = Thumb(bar);
                 using (Brush back = new SolidBrush(AxisX.ScrollBar.BackColor))
                     g.FillRectangle(back, bar);
                 using (Brush button = new SolidBrush(AxisX.ScrollBar.ButtonColor))
-                    g.FillRectangle(button, Thumb(bar));
+                    g.FillRectangle(button, thumb);
                 using (Pen line = new Pen(AxisX.ScrollBar.LineColor))
-                    g.DrawRectangle(line, Thumb(bar));
+                    g.DrawRectangle(line, thumb);
             }
             base.OnPaint(e);
         }
