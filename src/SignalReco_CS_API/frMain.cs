@@ -49,7 +49,6 @@ namespace WaveformReco
             rdoTMConservative.Checked = true;
             gateUpDown.Value = 64;
             chkNormalize.Checked = localNormalize;
-            SetBackgroundDistance(rdoTMConservative, EventArgs.Empty);
 
             userDirectory = Path.Combine(Environment.ExpandEnvironmentVariables("%userprofile%"), "Documents") + "\\Signal Studio";
             if (!Directory.Exists(userDirectory + "\\Datasets")) Directory.CreateDirectory(userDirectory + "\\Datasets");
@@ -103,8 +102,8 @@ namespace WaveformReco
                 string[] W = File.ReadAllLines(openFileDialog1.FileName);
                 FileLength = W.Length;
                 Waveform = new int[W.Length];
-                Minima = 10000;
-                Maxima = 0;
+                Minima = int.MaxValue;
+                Maxima = int.MinValue;
                 for (int i = 0; i < W.Length; i++)
                 {
                     int v = Convert.ToInt32(W[i]);
@@ -113,7 +112,7 @@ namespace WaveformReco
                     if (v < Minima) Minima = v;
                 }
                 statusBar.Text = "FileLength =" + FileLength + ", Amplitude range =[ " + Minima + "," + Maxima + "]";
-                int stamp = 230;
+                int stamp = Math.Max(0, Math.Min(230, FileLength - (int)gateUpDown.Value));
                 gateRect = new Rectangle(stamp, 0, (int)gateUpDown.Value, chartWaveform.Height - 20);
 
                 chartWaveform.ChartAreas[0].AxisX.Maximum = FileLength;
@@ -149,7 +148,7 @@ namespace WaveformReco
 
         private void UpdateVectorData(int stamp)
         {
-            if (Waveform == null)
+            if (Waveform == null || FileLength < gateRect.Width)
                 return;
 
             txStamp.Text = Convert.ToString(stamp);
@@ -189,6 +188,9 @@ namespace WaveformReco
                 }
             }
             gateRect.Width = (int)gateUpDown.Value;
+            if (FileLength > 0 && gateRect.Left + gateRect.Width > FileLength)
+                gateRect.X = Math.Max(0, FileLength - gateRect.Width);
+            SetBackgroundDistance(rdoTMLiberal.Checked ? rdoTMLiberal : rdoTMModerate.Checked ? rdoTMModerate : rdoTMConservative, e);
 
             chartWaveform.Invalidate();
             UpdateVectorData(gateRect.Left);
@@ -274,6 +276,8 @@ namespace WaveformReco
             if (e.Button == MouseButtons.Left)
             {
                 gateRect.X += (e.X - gateRect.X);
+                if (FileLength > 0 && gateRect.X + gateRect.Width > FileLength)
+                    gateRect.X = FileLength - gateRect.Width;
                 if (gateRect.X < 0) gateRect.X = 0;
                 if (gateRect.X + gateRect.Width > chartWaveform.Size.Width)
                     gateRect.X = chartWaveform.Size.Width - gateRect.Width;
@@ -297,7 +301,7 @@ namespace WaveformReco
                 chartWaveform.ChartAreas[0].CursorX.SetCursorPosition(Convert.ToDouble(sliderPosition));
                 gateRect.X = Convert.ToInt32(chartWaveform.ChartAreas[0].CursorX.Position);
                 if (gateRect.Left + gateRect.Width > FileLength)
-                    gateRect.X = gateRect.Left - gateRect.Width;
+                    gateRect.X = Math.Max(0, FileLength - gateRect.Width);
                 UpdateVectorData(gateRect.Left);
             }
         }
@@ -325,6 +329,9 @@ namespace WaveformReco
 
         private void Learn(object sender, EventArgs e)
         {
+            if (Waveform == null || FileLength < gateRect.Width)
+                return;
+
             switch (((Button)sender).Text)
             {
                 case "Unknown":
@@ -343,8 +350,8 @@ namespace WaveformReco
             NMEngine.Learn(vector, vectLength, Cat);
 
             // Create a background training sample, 
-            // representative of the noisy part of the signal from current position
-            if (BkgndOffset != 0)
+            // representative of the noisy part of the signal from current position, if the signal reaches that far
+            if (BkgndOffset != 0 && gateRect.Left + BkgndOffset + gateRect.Width <= FileLength)
             {
                 GetVector(gateRect.Left + BkgndOffset, localNormalize, vector);
                 NMEngine.Learn(vector, vectLength, 0);

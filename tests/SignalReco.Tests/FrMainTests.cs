@@ -82,10 +82,10 @@ namespace SignalReco.Tests
             return Waveform.Points.First(p => p.XValue == stamp + 32).Color;
         }
 
-        void LoadSignal()
+        void LoadSignal(IEnumerable<int> signal = null)
         {
             string file = Path.Combine(home, "signal.dat");
-            File.WriteAllLines(file, Signal.Select(v => v.ToString()));
+            File.WriteAllLines(file, (signal ?? Signal).Select(v => v.ToString()));
             Answer("Open", file);
             Call("btLoadData_Click");
         }
@@ -128,6 +128,9 @@ namespace SignalReco.Tests
             Assert.Equal(Signal[32], Waveform.Points[0].YValues[0]);
             Assert.Equal("230", Get<TextBox>("txStamp").Text);
             Assert.Equal(Signal.Skip(230).Take(64).Select(v => v * 255 / 200), Vector.Points.Select(p => (int)p.YValues[0]));
+
+            LoadSignal(Signal.Select(v => v + 20000));
+            Assert.Equal("FileLength =1000, Amplitude range =[ 20000,20200]", Get<ToolStripStatusLabel>("statusBar").Text);
         }
 
         [Fact]
@@ -140,9 +143,32 @@ namespace SignalReco.Tests
             Assert.Equal(Signal.Skip(380).Take(64).Select(v => v * 255 / 200), Vector.Points.Select(p => (int)p.YValues[0]));
         }
 
+        // On a signal narrower than the chart, a load, click, drag, learn or gate size keeps the gate and its background inside the signal
+        [Fact]
+        public void TheGateStaysInsideAShortSignal()
+        {
+            LoadSignal(Signal.Take(250));
+            Assert.Equal("186", Get<TextBox>("txStamp").Text);
+
+            Mouse("OnMouseDown", 650);
+            Mouse("OnMouseUp", 650);
+            MoveGate(650);
+            Assert.Equal("186", Get<TextBox>("txStamp").Text);
+
+            Learn("btLearnCat1");
+            Assert.Equal("1", Get<TextBox>("txtNeurons").Text);
+
+            NumericUpDown gate = Get<NumericUpDown>("gateUpDown");
+            Answer("OK");
+            gate.Value = 256;
+            gate.Value = 128;
+            Assert.Equal("0", Get<TextBox>("txStamp").Text);
+        }
+
         [Fact]
         public void LearningWaveAColoursWhatMatchesIt()
         {
+            Learn("btLearnCat1"); // no signal yet: nothing to learn
             LoadSignal();
             MoveGate(400);
             Learn("btLearnCat1");
@@ -198,6 +224,7 @@ namespace SignalReco.Tests
             gate.Value = 32;
             Assert.Equal("0", Get<TextBox>("txtNeurons").Text);
             Assert.Equal(32, Vector.Points.Count);
+            Assert.Equal(16, Get<int>("BkgndOffset")); // Conservative: half the new gate
         }
 
         [Fact]
