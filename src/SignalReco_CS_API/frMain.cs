@@ -275,7 +275,7 @@ namespace WaveformReco
         {
             if (e.Button == MouseButtons.Left)
             {
-                gateRect.X += (e.X - gateRect.X);
+                gateRect.X = e.X;
                 if (FileLength > 0 && gateRect.X + gateRect.Width > FileLength)
                     gateRect.X = FileLength - gateRect.Width;
                 if (gateRect.X < 0) gateRect.X = 0;
@@ -298,7 +298,7 @@ namespace WaveformReco
         {
             if (FileLength > 0)
             {
-                chartWaveform.ChartAreas[0].CursorX.SetCursorPosition(Convert.ToDouble(sliderPosition));
+                chartWaveform.ChartAreas[0].CursorX.SetCursorPosition(sliderPosition);
                 gateRect.X = Convert.ToInt32(chartWaveform.ChartAreas[0].CursorX.Position);
                 if (gateRect.Left + gateRect.Width > FileLength)
                     gateRect.X = Math.Max(0, FileLength - gateRect.Width);
